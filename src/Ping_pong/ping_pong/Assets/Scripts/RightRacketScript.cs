@@ -1,0 +1,40 @@
+using UnityEngine;
+
+//left_racket: key-w is up , key-s is down
+//right_racket: key-arrow_up is up , key-arrow_down is down
+public class racket_right : MonoBehaviour
+{
+    public Rigidbody2D rigidbody;
+    public float speed;
+
+    public racket_right(Rigidbody2D rigidbody)
+    {
+        this.rigidbody = rigidbody;
+    }
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        Vector2 velocity = Vector2.zero;
+
+        if (Input.GetKey(KeyCode.UpArrow))
+        {
+            velocity = Vector2.up * speed;
+        }
+        if (Input.GetKey(KeyCode.DownArrow))
+        {
+            velocity = Vector2.down * speed;
+        }
+
+
+        rigidbody.velocity =  velocity * speed;
+
+
+    }
+}
